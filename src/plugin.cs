@@ -15,14 +15,6 @@ namespace GambleDirectConnect
             Logger.LogInfo("Мод Gamble Direct Connect успешно загружен!");
         }
 
-        private void Update()
-        {
-            if (Input.GetKeyUp(KeyCode.F4))
-            {
-                showMenu = !showMenu;
-            }
-        }
-
         private void OnGUI()
         {
             if (Event.current != null && Event.current.isKey && Event.current.keyCode == KeyCode.F4 && Event.current.type == EventType.KeyUp)
