@@ -81,7 +81,6 @@ namespace UnityEngine
 
     public enum FontStyle
     {
-        Normal,
         Bold
     }
 
